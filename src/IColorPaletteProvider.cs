@@ -1,0 +1,9 @@
+namespace Torrivo.Common.Avatars;
+
+public interface IColorPaletteProvider
+{
+    /// <summary>
+    /// Returns the colours offered for avatar backgrounds.
+    /// </summary>
+    Task<List<ColorPaletteModel>> GetColorPalette();
+}
